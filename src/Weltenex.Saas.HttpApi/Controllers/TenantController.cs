@@ -38,7 +38,7 @@ public class TenantController : AbpControllerBase
     }
 
     [HttpPut("Update")]
-    public virtual async Task<TenantDto> UpdateAsync(TenantUpdateModel input)
+    public virtual async Task<TenantDto> UpdateAsync([FromBody] TenantUpdateModel input)
     {
         ValidateModel();
         var result = await this.tenantAppService.UpdateAsync(input.Id, input);
@@ -46,7 +46,7 @@ public class TenantController : AbpControllerBase
     }
 
     [HttpPost("Create")]
-    public virtual async Task<TenantDto> CreateAsync(TenantCreateDto input)
+    public virtual async Task<TenantDto> CreateAsync([FromBody] TenantCreateDto input)
     {
         ValidateModel();
 

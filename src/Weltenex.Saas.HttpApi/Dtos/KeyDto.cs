@@ -1,0 +1,3 @@
+namespace Weltenex.Saas.Dtos;
+
+public record KeyDto<TKey>(TKey Id);

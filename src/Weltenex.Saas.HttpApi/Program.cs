@@ -1,0 +1,8 @@
+using Volo.Abp.TenantManagement;
+
+var builder = WebApplication.CreateBuilder(args);
+builder.Services.AddControllers();
+builder.Services.AddSingleton<ITenantAppService, TenantAppService>();
+var app = builder.Build();
+app.MapControllers();
+app.Run();
