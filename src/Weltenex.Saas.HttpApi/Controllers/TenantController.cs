@@ -26,8 +26,7 @@ public class TenantController : AbpControllerBase
     public virtual async Task<TenantDto> GetAsync(KeyDto<Guid> input)
     {
         ValidateModel();
-        var result = await this.tenantAppService.GetAsync(input.Id);
-        return result;
+        return await this.tenantAppService.GetAsync(input.Id);
     }
 
     [HttpDelete("Delete")]
